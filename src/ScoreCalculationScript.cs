@@ -90,10 +90,10 @@ public class ScoreCalculationScript : MonoBehaviour {
             remainBottleNumber[turnCount-1] = 10-bottleHitNumber;
         }
         // In the last frame every strike fills its own slot and jumps past the regular marking, so
-        // no slot is skipped.
+        // no slot is skipped. Ten pins on turn 20 after a non-strike on turn 19 are a spare.
         if (turnCount == 21 || turnCount == 20 || turnCount == 19)
         {
-            if (bottleHitNumber == 10)
+            if (bottleHitNumber == 10 && (turnCount != 20 || singleShotText[18].text == "X"))
             {
                 singleShotText[turnCount - 1].text = "X";
                 PlayStrike();
@@ -104,9 +104,9 @@ public class ScoreCalculationScript : MonoBehaviour {
                 goto END;
             }
         }
-        if (turnCount == 20 || turnCount == 21)
+        if (turnCount == 20 && singleShotText[18].text != "X")
         {
-            // In the last frame both later throws compare against the pins left after turn 19.
+            // In the last frame only turn 20 can be a spare, when turn 19 was not a strike.
             if (bottleHitNumber == remainBottleNumber[18])
             {
                 singleShotText[turnCount - 1].text = "/";
@@ -133,8 +133,8 @@ public class ScoreCalculationScript : MonoBehaviour {
         else if (turnCount % 2 == 0)
         {
             // A spare is when this throw knocks down exactly what the first throw left, e.g. 7
-            // then 3.
-            if (bottleHitNumber == remainBottleNumber[turnCount - 2])
+            // then 3. After a strike on turn 19 nothing was left, so turn 20 is no spare.
+            if (bottleHitNumber == remainBottleNumber[turnCount - 2] && singleShotText[turnCount - 2].text != "X")
             {
                 singleShotText[turnCount - 1].text = "/";
                 PlaySpare();
@@ -291,7 +291,7 @@ public class ScoreCalculationScript : MonoBehaviour {
         {
             if (singleShotText[19].text != "X" && singleShotText[16].text == "X" && singleShotText[18].text == "X")
             {
-                doubleShotText[8].text = (Convert.ToInt32(doubleShotText[7].text) + 10 + Convert.ToInt32(singleShotText[19].text)).ToString();
+                doubleShotText[8].text = (Convert.ToInt32(doubleShotText[7].text) + 20 + Convert.ToInt32(singleShotText[19].text)).ToString();
             }
             if (singleShotText[19].text == "X" && singleShotText[18].text == "X" && singleShotText[16].text == "X")
             {
