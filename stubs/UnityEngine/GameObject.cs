@@ -26,7 +26,7 @@ namespace UnityEngine
     public class GameObject : Object
     {
         public string tag = "Untagged";
-        public bool activeSelf = true;
+        bool activeSelf = true;
         public readonly Transform transform;
         public readonly List<Component> components = new List<Component>();
 
@@ -98,7 +98,7 @@ namespace UnityEngine
     {
         public GameObject gameObject;
 
-        public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
+        public override string name { get { return gameObject.name; } }
         public Transform transform { get { return gameObject.transform; } }
         public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
         public Renderer renderer { get { return gameObject.renderer; } }
