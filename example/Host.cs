@@ -131,7 +131,8 @@ public class Host
     void Throw(int pins, float length)
     {
         GameObject ball = GameObject.Find("ball");
-        if (ball == null || ball.GetComponent<Launcher1>() == null)
+        Launcher1 launcher = ball == null ? null : ball.GetComponent<Launcher1>();
+        if (launcher == null)
         {
             output.WriteLine("no ball to throw here");
             return;
@@ -148,8 +149,11 @@ public class Host
 
         List<GameObject> standing = new List<GameObject>();
         for (int i = 1; i <= 10; i++)
-            if (GameObject.Find("bottle" + i) != null)
-                standing.Add(GameObject.Find("bottle" + i));
+        {
+            GameObject bottle = GameObject.Find("bottle" + i);
+            if (bottle != null)
+                standing.Add(bottle);
+        }
         if (pins > 0 && standing.Count > 0)
         {
             RollTo(ball, standing[0].transform.position.z);
@@ -162,7 +166,6 @@ public class Host
         GameObject zone = GameObject.Find("score zone");
         RollTo(ball, zone.transform.position.z + zone.GetComponent<Collider>().size.z);
         zone.SendMessage("OnTriggerExit", ballCollider);
-        Launcher1 launcher = ball.GetComponent<Launcher1>();
         for (int frames = 0; !launcher.ballTouched && Time.timeScale > 0; frames++)
         {
             if (frames == 1000)
@@ -188,6 +191,8 @@ public class Host
         output.WriteLine("scene " + Application.levels[Application.loadedLevel] + ", time scale " + Time.timeScale + ", volume " + AudioListener.volume);
         foreach (GameObject o in Engine.objects)
         {
+            if (!o.activeInHierarchy)
+                continue;
             List<string> seen = new List<string>();
             foreach (Component component in o.components)
                 switch (component)
@@ -201,7 +206,7 @@ public class Host
                     case AudioSource source when source.isPlaying: seen.Add("playing " + source.clip.name); break;
                     case Animation clip when clip.playing != null: seen.Add("animation " + clip.playing); break;
                 }
-            if (o.activeInHierarchy && seen.Count > 0)
+            if (seen.Count > 0)
                 output.WriteLine("  " + o.name + ": " + string.Join(", ", seen));
         }
     }
