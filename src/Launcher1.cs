@@ -173,7 +173,7 @@ public class Launcher1 : MonoBehaviour
     {
         // In the editor, touchSpeed grows by 1 for each frame the mouse is held, so a longer hold
         // gives a stronger throw.
-        if(Application.platform == RuntimePlatform.WindowsEditor)
+        if(Application.platform == RuntimePlatform.WindowsEditor && ballTouched)
         {
             if (Input.GetMouseButtonDown(0))
             {
@@ -241,7 +241,7 @@ public class Launcher1 : MonoBehaviour
                 // 18.
                 if (touchSpeed >= 60f)
                 {
-                    // Blocks touch input until BallPosition sets it back.
+                    // Blocks touch and mouse input until BallPosition sets it back.
                     ballTouched = false;
                     rigidbody.velocity = direction3D * ballSpeed * 90 * Time.deltaTime;
                 }
@@ -266,11 +266,10 @@ public class Launcher1 : MonoBehaviour
                     rigidbody.velocity = direction3D * ballSpeed * 50 * Time.deltaTime;
                 }
 				
-                // A forward swipe below 5 launches nothing but is still used up here.
-                directionChosen = false;
-                touchSpeed = 0;
-
             }
+            // A backward swipe, or a forward one below 5, launches nothing but is still used up here.
+            directionChosen = false;
+            touchSpeed = 0;
         }
     }
 }

@@ -29,8 +29,8 @@ public class setting_btn : MonoBehaviour {
 	}
 	void Update () {
 		
-		// Both blocks test the same button-down frame, so one click sends MouseDown and then
-		// MouseUp to whatever the ray hits within 1000 units.
+		// A press sends MouseDown and its release sends MouseUp to whatever the ray hits within
+		// 1000 units.
 		if(Input.GetMouseButtonDown(0))
 		{
 			ray = cam.camera.ScreenPointToRay(Input.mousePosition);
@@ -39,7 +39,7 @@ public class setting_btn : MonoBehaviour {
 			if(Physics.Raycast(ray,out hit,1000f))
 				hit.collider.SendMessage("MouseDown",SendMessageOptions.DontRequireReceiver);
 		}
-		if(Input.GetMouseButtonDown(0))
+		if(Input.GetMouseButtonUp(0))
 		{
 			ray1 = cam.camera.ScreenPointToRay(Input.mousePosition);
 			
