@@ -7,7 +7,7 @@ public class MoveHorizontal : MonoBehaviour
     Vector3 endPos;
     Vector3 direction;
     Vector3 position;
-    bool flag;
+    bool aimLocked;
 
     void Start()
     {
@@ -32,9 +32,9 @@ public class MoveHorizontal : MonoBehaviour
                 pos = Vector3.Lerp(transform.position, pos, 0.5f);
 
 
-                // Positions outside -0.9 to 1.0 are skipped, not clamped. Once flag is set, aiming
-                // stops for good, since nothing here sets it back to false.
-                if (pos.x >= -0.9f && pos.x <= 1.0f && flag ==false)
+                // Positions outside -0.9 to 1.0 are skipped, not clamped. Once aimLocked is set,
+                // aiming stops for good, since nothing here sets it back to false.
+                if (pos.x >= -0.9f && pos.x <= 1.0f && aimLocked ==false)
                 {
                     rigidbody.MovePosition(pos);
                 }
@@ -59,7 +59,7 @@ public class MoveHorizontal : MonoBehaviour
                     // aim.
                     if(direction.y >= 1f)
                     {
-                        flag = true;
+                        aimLocked = true;
                     }
                    
                     break;
