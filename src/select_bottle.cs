@@ -15,7 +15,7 @@ public class select_bottle : MonoBehaviour {
 	public GameObject maincemera;
 	public GameObject playsound;
 	public GameObject mainplane;
-	public static int val;
+	public static int selectedBottle;
 	// Use this for initialization
 	void Start () {
 	
@@ -35,44 +35,44 @@ public class select_bottle : MonoBehaviour {
 		if(gameObject.name=="bottle1")
 		{
 			mainplane.GetComponent<UISprite>().spriteName="1_bottle_white";
-			// val is static, so the last selection, 1 to 8, is shared by every instance and lasts
-			// across scene loads. An unmatched name leaves it unchanged.
-			val =1;
+			// selectedBottle is static, so the last selection, 1 to 8, is shared by every instance
+			// and lasts across scene loads. An unmatched name leaves it unchanged.
+			selectedBottle =1;
 		}
 		else if (gameObject.name=="bottle2") 
 		{
 			mainplane.GetComponent<UISprite>().spriteName="2_bottle_yellow";
-			val=2;
+			selectedBottle=2;
 		}
 		else if (gameObject.name=="bottle3") 
 		{
 			mainplane.GetComponent<UISprite>().spriteName="3_bottle_red";
-			val=3;
+			selectedBottle=3;
 		}
 		else if (gameObject.name=="bottle4") 
 		{
 			mainplane.GetComponent<UISprite>().spriteName="4_bottle_orange";
-			val=4;
+			selectedBottle=4;
 		}
 		else if (gameObject.name=="bottle5") 
 		{
 			mainplane.GetComponent<UISprite>().spriteName="5_bottle_blue";
-			val=5;
+			selectedBottle=5;
 		}
 		else if (gameObject.name=="bottle6") 
 		{
 			mainplane.GetComponent<UISprite>().spriteName="6_bottle_green";
-			val=6;
+			selectedBottle=6;
 		}
 		else if (gameObject.name=="bottle7") 
 		{
 			mainplane.GetComponent<UISprite>().spriteName="7_bottle_crayn";
-			val=7;
+			selectedBottle=7;
 		}
 		else if (gameObject.name=="bottle8") 
 		{
 			mainplane.GetComponent<UISprite>().spriteName="8_bottle_pink";
-			val=8;
+			selectedBottle=8;
 		}
 	}
 }

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Gives all ten bottle objects the texture that matches select_bottle.val, which selects one of
-/// eight looks.
+/// Gives all ten bottle objects the texture that matches select_bottle.selectedBottle, which
+/// selects one of eight looks.
 /// </summary>
 public class visible_bottle : MonoBehaviour {
 
@@ -36,10 +36,10 @@ public class visible_bottle : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// This runs every frame, so a new select_bottle.val shows on the next frame with no other
-		// call. Value 1 maps to bottle1, 2 to bottle2, and so on up to 8. Any other value,
+		// This runs every frame, so a new select_bottle.selectedBottle shows on the next frame with
+		// no other call. Value 1 maps to bottle1, 2 to bottle2, and so on up to 8. Any other value,
 		// including 0, matches no branch and leaves the current textures unchanged.
-		if (select_bottle.val == 1)
+		if (select_bottle.selectedBottle == 1)
 		{  
 			// Every branch sets the same ten bottles in the same order. A bottle added to one
 			// branch must be added to all eight, or it keeps whatever look it had before under
@@ -57,7 +57,7 @@ public class visible_bottle : MonoBehaviour {
 
 		}
 		
-		else if (select_bottle.val == 2)
+		else if (select_bottle.selectedBottle == 2)
 		{
 			bot1.renderer.material.mainTexture = bottle2;
 			bot2.renderer.material.mainTexture = bottle2;
@@ -71,7 +71,7 @@ public class visible_bottle : MonoBehaviour {
 			bot10.renderer.material.mainTexture = bottle2;
 		}
 		
-		else if (select_bottle.val == 3)
+		else if (select_bottle.selectedBottle == 3)
 		{ 
 			bot1.renderer.material.mainTexture = bottle3;
 			bot2.renderer.material.mainTexture = bottle3;
@@ -85,7 +85,7 @@ public class visible_bottle : MonoBehaviour {
 			bot10.renderer.material.mainTexture = bottle3;
 		}
 		
-		else if (select_bottle.val == 4)
+		else if (select_bottle.selectedBottle == 4)
 		{ 
 			bot1.renderer.material.mainTexture = bottle4;
 			bot2.renderer.material.mainTexture = bottle4;
@@ -99,7 +99,7 @@ public class visible_bottle : MonoBehaviour {
 			bot10.renderer.material.mainTexture = bottle4;
 		}
 		
-		else if (select_bottle.val == 5)
+		else if (select_bottle.selectedBottle == 5)
 		{
 			bot1.renderer.material.mainTexture = bottle5;
 			bot2.renderer.material.mainTexture = bottle5;
@@ -113,7 +113,7 @@ public class visible_bottle : MonoBehaviour {
 			bot10.renderer.material.mainTexture = bottle5;
 		}
 		
-		else if (select_bottle.val == 6)
+		else if (select_bottle.selectedBottle == 6)
 		{
 			bot1.renderer.material.mainTexture = bottle6;
 			bot2.renderer.material.mainTexture = bottle6;
@@ -127,7 +127,7 @@ public class visible_bottle : MonoBehaviour {
 			bot10.renderer.material.mainTexture = bottle6;
 		}
 		
-		else if (select_bottle.val == 7)
+		else if (select_bottle.selectedBottle == 7)
 		{
 			bot1.renderer.material.mainTexture = bottle7;
 			bot2.renderer.material.mainTexture = bottle7;
@@ -141,7 +141,7 @@ public class visible_bottle : MonoBehaviour {
 			bot10.renderer.material.mainTexture = bottle7;
 		}
 		
-		else if (select_bottle.val == 8)
+		else if (select_bottle.selectedBottle == 8)
 		{
 			bot1.renderer.material.mainTexture = bottle8;
 			bot2.renderer.material.mainTexture = bottle8;

@@ -18,7 +18,7 @@ public abstract class Play
         Audio_Control.audio_control_btn = false;
         Audio_Control.volume = 1;
         sound.aud_stat = true;
-        select_bottle.val = 0;
+        select_bottle.selectedBottle = 0;
         host = new Host(TextWriter.Null);
     }
 
